@@ -17,6 +17,15 @@ namespace TelmeZo
     {
         EditText text;
 
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            SetContentView(Resource.Layout.Main);
+            text = FindViewById<EditText>(Resource.Id.editText1);
+            FindViewById<Button>(Resource.Id.btnGamepad).Click += Butt_Click;
+            FindViewById<Button>(Resource.Id.buttSteer).Click += Button2_Click;
+        }
+
         private void Butt_Click(object sender, EventArgs e)
         {
             LoadShit("gamepad");
