@@ -142,12 +142,12 @@ namespace TelmeZo
         {
             if (e.Event.Action == MotionEventActions.Down)
             {
-                btnBtn2 = "1";
+                btnB1 = "1";
             }
 
             else if (e.Event.Action == MotionEventActions.Up)
             {
-                btnBtn2 = "0";
+                btnB1 = "0";
             }
         }
 
@@ -252,9 +252,9 @@ namespace TelmeZo
 
                 else
                 {
-                    // Once connected, only axis index 2 is sent, and it is also shown in the title
+                    // Once connected, only axis index 1 is sent, and it is also shown in the title
                     // as live feedback.
-                    string s = string.Format("{0}", e.Values[2]);
+                    string s = string.Format("{0}", e.Values[1]);
                     Title = s;
                     writer.WriteLine(s);
                     writer.Flush();
