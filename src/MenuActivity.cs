@@ -263,6 +263,37 @@ namespace TelmeZo
             }
         }
 
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            type = Intent.Extras.GetString("pad");
+            ipAddr = Intent.Extras.GetString("ip");
+            manager = (SensorManager)GetSystemService(Context.SensorService);
+
+            if (type == "gamepad")
+            {
+                SetContentView(Resource.Layout.Main2);
+                FindViewById<Button>(Resource.Id.button1).Touch += Btnn1_Touch;
+                FindViewById<Button>(Resource.Id.button2).Touch += Btnn2_Touch;
+                FindViewById<Button>(Resource.Id.button3).Touch += Btnn3_Touch;
+                FindViewById<Button>(Resource.Id.butt1).Touch += Btnn4_Touch;
+                FindViewById<Button>(Resource.Id.butt2).Touch += Btnn5_Touch;
+                FindViewById<Button>(Resource.Id.butt3).Touch += Btnn6_Touch;
+                FindViewById<Button>(Resource.Id.butt4).Touch += Btnn7_Touch;
+            }
+
+            else
+            {
+                SetContentView(Resource.Layout.menu);
+                FindViewById<Button>(Resource.Id.btn1).Touch += Btn1_Touch;
+                FindViewById<Button>(Resource.Id.btn2).Touch += Btn2_Touch;
+                FindViewById<Button>(Resource.Id.btn3).Touch += Btn3_Touch;
+                FindViewById<Button>(Resource.Id.btn4).Touch += Btn4_Touch;
+            }
+
+            server();
+        }
+
         protected override void OnResume()
         {
             base.OnResume();
