@@ -210,6 +210,7 @@ namespace TelmeZo
 
             catch (Exception)
             {
+                client?.Close();
                 Finish();
             }
         }
@@ -222,8 +223,8 @@ namespace TelmeZo
         void Btns()
         {
             string btns = string.Format("{0} {1} {2} {3} {4} {5} {6}", btnAccel, btnRev, btnBtn1, btnB1, btnB2, btnB3, btnB4);
-            writer2.WriteLine(btns);
-            writer2.Flush();
+            writer2?.WriteLine(btns);
+            writer2?.Flush();
         }
 
         public void OnAccuracyChanged(Sensor sensor, [GeneratedEnum] SensorStatus accuracy)
@@ -245,8 +246,8 @@ namespace TelmeZo
                     string s = string.Format(e.Values[1].ToString(), new object[] {  
                 });
 
-                    writer.WriteLine(s);
-                    writer.Flush();
+                    writer?.WriteLine(s);
+                    writer?.Flush();
                     Btns();
                 }
 
