@@ -35,7 +35,7 @@ namespace TelmeZo
         /// Set only after both connections and both writers exist. It selects which branch
         /// OnSensorChanged takes.
         /// </summary>
-        bool s;
+        bool connected;
 
         string ipAddr, type;
 
@@ -204,7 +204,7 @@ namespace TelmeZo
                 client2.Connect(ipAddr, 9000);
                 writer = new StreamWriter(client.GetStream());
                 writer2 = new StreamWriter(client2.GetStream());
-                s = true;
+                connected = true;
                 Toast.MakeText(this, "Connection established", ToastLength.Short).Show();
             }
 
@@ -240,13 +240,12 @@ namespace TelmeZo
         {
             lock (MenuActivity._syncLock)
             {
-                if (!s)
+                if (!connected)
                 {
 
-                    string s = string.Format(e.Values[1].ToString(), new object[] {  
-                });
+                    string tilt = e.Values[1].ToString();
 
-                    writer?.WriteLine(s);
+                    writer?.WriteLine(tilt);
                     writer?.Flush();
                     Btns();
                 }
@@ -255,9 +254,9 @@ namespace TelmeZo
                 {
                     // Once connected, only axis index 1 is sent, and it is also shown in the title
                     // as live feedback.
-                    string s = string.Format("{0}", e.Values[1]);
-                    Title = s;
-                    writer.WriteLine(s);
+                    string tilt = string.Format("{0}", e.Values[1]);
+                    Title = tilt;
+                    writer.WriteLine(tilt);
                     writer.Flush();
                     Btns();
                 }
