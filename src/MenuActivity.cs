@@ -194,7 +194,7 @@ namespace TelmeZo
         /// Tilt goes to port 8888 and buttons to port 9000, in that order. Any exception, including
         /// a failed second connect, closes this screen.
         /// </summary>
-        void server()
+        void Connect()
         {
             try
             {
@@ -291,7 +291,7 @@ namespace TelmeZo
                 FindViewById<Button>(Resource.Id.btn4).Touch += Btn4_Touch;
             }
 
-            server();
+            Connect();
         }
 
         protected override void OnResume()
