@@ -28,19 +28,19 @@ namespace TelmeZo
 
         private void Butt_Click(object sender, EventArgs e)
         {
-            LoadShit("gamepad");
+            LoadController("gamepad");
         }
 
         void Button2_Click(object sender, EventArgs e)
         {
-            LoadShit("steer");
+            LoadController("steer");
         }
 
         /// <summary>
         /// Passes the mode under "pad" and the typed address under "ip" to MenuActivity. Finish
         /// means Back from the controller screen leaves the app instead of returning here.
         /// </summary>
-        void LoadShit(string type)
+        void LoadController(string type)
         {
             Android.OS.Bundle b = new Android.OS.Bundle();
             b.PutString("pad", type);
